@@ -48,9 +48,9 @@ namespace RainbowAura
                     }
                 }
             }
-            if (self.drawableObject is LizardGraphics l && (self.drawableObject as LizardGraphics).lizard.Template.type == CreatureTemplate.Type.CyanLizard)
+            if (self.drawableObject is LizardGraphics l && l.lizard.Template.type == CreatureTemplate.Type.CyanLizard)
             {
-                (self.drawableObject as LizardGraphics).lizard.effectColor = new HSLColor(Mathf.Sin(Expedition.ExpeditionGame.egg.counter / 20f), 1f, 0.75f).rgb;
+                l.lizard.effectColor = new HSLColor(Mathf.Sin(Expedition.ExpeditionGame.egg.counter / 20f), 1f, 0.75f).rgb;
             }
         }
         void SLUpdateHook(On.RoomCamera.SpriteLeaser.orig_Update orig, RoomCamera.SpriteLeaser self, float timeStacker, RoomCamera rCam, UnityEngine.Vector2 camPos)
