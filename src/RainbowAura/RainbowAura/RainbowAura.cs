@@ -21,7 +21,7 @@ namespace RainbowAura
         void GameUpdateHook(On.RainWorldGame.orig_Update orig, RainWorldGame self)
         {
             orig.Invoke(self);
-            if (Expedition.ExpeditionGame.egg == null || (Expedition.ExpeditionGame.egg != null && Expedition.ExpeditionGame.egg.rwGame != self))
+            if (Expedition.ExpeditionGame.egg == null || Expedition.ExpeditionGame.egg.rwGame != self)
             {
                 Expedition.ExpeditionGame.egg = new Expedition.Eggspedition(self);
                 Expedition.ExpeditionGame.egg.Update();
@@ -60,7 +60,7 @@ namespace RainbowAura
             {
                 if (Expedition.ExpeditionGame.egg != null)
                 {
-                    self.rbUpdate((timeStacker));
+                    self.rbUpdate(timeStacker);
                 }
             }
         }
